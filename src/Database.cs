@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,10 +10,8 @@ namespace Kitapcik2025
     class Database
     {
         // burasıı deklare yeri ve ilk değer ataması
-        public static string baglanti = @"Data Source= dbserver.example\SQLSERVER;
-                            Initial Catalog= Kitapcik2025;
-                            User ID= sa;
-                            Password= YOUR_PASSWORD;";
+        // bağlantı cümlesi App.config'teki "Kitapcik2025" connectionString'inden okunur
+        public static string baglanti = ConfigurationManager.ConnectionStrings["Kitapcik2025"].ConnectionString;
         /// <summary>
         /// One connection object is shared by every method. The write methods Open it and Close it
         /// themselves, so a second call while it is open throws InvalidOperationException. If

@@ -108,6 +108,7 @@ namespace Kitapcik2025
             // 
             // dgSorular
             // 
+            this.dgSorular.AllowUserToAddRows = false;
             this.dgSorular.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.dgSorular.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgSorular.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -172,6 +173,7 @@ namespace Kitapcik2025
             this.btnGuncelle.TabIndex = 9;
             this.btnGuncelle.Text = "Guncelle";
             this.btnGuncelle.UseVisualStyleBackColor = true;
+            this.btnGuncelle.Click += new System.EventHandler(this.btnGuncelle_Click);
             // 
             // cmbSeviye
             // 
@@ -195,6 +197,7 @@ namespace Kitapcik2025
             this.btnSil.TabIndex = 8;
             this.btnSil.Text = "Sil";
             this.btnSil.UseVisualStyleBackColor = true;
+            this.btnSil.Click += new System.EventHandler(this.btnSil_Click);
             // 
             // rbE
             // 

@@ -208,31 +208,38 @@ where ok.DersId=@DersId and os.Id is null order by ok.Id", s2);
             }
         }
 
+        // Metin, the five options, DogruCevap and Seviye as the form holds them, for Ekle and Guncelle
+        private Dictionary<string, string> soruAlanlari()
+        {
+            // rbA is checked by Temizle, so one option is normally set; if none is, DogruCevap
+            // is stored as an empty string.
+            string secilen = "";
+            if (rbA.Checked) secilen = "A";
+            else if (rbB.Checked) secilen = "B";
+            else if (rbC.Checked) secilen = "C";
+            else if (rbD.Checked) secilen = "D";
+            else if (rbE.Checked) secilen = "E";
+
+            Dictionary<string, string> s1 = new Dictionary<string, string>();
+            s1.Add("Metin", txtSoruMetin.Text);
+            s1.Add("SecenekA", txtA.Text);
+            s1.Add("SecenekB", txtB.Text);
+            s1.Add("SecenekC", txtC.Text);
+            s1.Add("SecenekD", txtD.Text);
+            s1.Add("SecenekE", txtE.Text);
+            s1.Add("DogruCevap", secilen);
+            s1.Add("Seviye", cmbSeviye.Text);
+            return s1;
+        }// end of soruAlanlari
+
         private void btnEkle_Click(object sender, EventArgs e)
         {
             // Index 0 of cmbSeviye is the prompt item, so "> 0" demands a real level. The single &
             // evaluates every operand, with the same result here as &&.
             if (txtSoruMetin.Text != "" & txtA.Text != "" & txtB.Text != "" & txtC.Text != "" & txtD.Text != "" & txtE.Text != "" & cmbSeviye.SelectedIndex > 0)
             {
-                // rbA is checked by Temizle, so one option is normally set; if none is, DogruCevap
-                // is stored as an empty string.
-                string secilen = "";
-                if (rbA.Checked) secilen = "A";
-                else if (rbB.Checked) secilen = "B";
-                else if (rbC.Checked) secilen = "C";
-                else if (rbD.Checked) secilen = "D";
-                else if (rbE.Checked) secilen = "E";
-
-                Dictionary<string, string> s1 = new Dictionary<string, string>();
+                Dictionary<string, string> s1 = soruAlanlari();
                 s1.Add("DersId", cmbDersler.SelectedValue.ToString());
-                s1.Add("Metin", txtSoruMetin.Text);
-                s1.Add("SecenekA", txtA.Text);
-                s1.Add("SecenekB", txtB.Text);
-                s1.Add("SecenekC", txtC.Text);
-                s1.Add("SecenekD", txtD.Text);
-                s1.Add("SecenekE", txtE.Text);
-                s1.Add("DogruCevap", secilen);
-                s1.Add("Seviye", cmbSeviye.Text);
                 Database.query(@"insert into Sorular (DersId, Metin, SecenekA, SecenekB, SecenekC, SecenekD, SecenekE, DogruCevap, Seviye)
 values (@DersId, @Metin, @SecenekA, @SecenekB, @SecenekC, @SecenekD, @SecenekE, @DogruCevap, @Seviye)", s1);
                 // Re-running the course handler reloads the grid so the new row shows at the top;
@@ -242,6 +249,30 @@ values (@DersId, @Metin, @SecenekA, @SecenekB, @SecenekC, @SecenekD, @SecenekE, 
             }
             else MessageBox.Show("Lütfen ilgili alanları doldurunuz");
         }
+
+        private void btnSil_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, string> s1 = new Dictionary<string, string>();
+            s1.Add("Id", Id);
+            Database.query("delete from Sorular where Id=@Id", s1);
+            cmbDersler_SelectedIndexChanged(sender, e);
+            Temizle();
+        }// end of btnSil_Click
+
+        private void btnGuncelle_Click(object sender, EventArgs e)
+        {
+            // the same check and message as btnEkle_Click
+            if (txtSoruMetin.Text != "" & txtA.Text != "" & txtB.Text != "" & txtC.Text != "" & txtD.Text != "" & txtE.Text != "" & cmbSeviye.SelectedIndex > 0)
+            {
+                Dictionary<string, string> s1 = soruAlanlari();
+                s1.Add("Id", Id);
+                Database.query(@"update Sorular set Metin=@Metin, SecenekA=@SecenekA, SecenekB=@SecenekB, SecenekC=@SecenekC,
+SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye where Id=@Id", s1);
+                cmbDersler_SelectedIndexChanged(sender, e);
+                Temizle();
+            }
+            else MessageBox.Show("Lütfen ilgili alanları doldurunuz");
+        }// end of btnGuncelle_Click
 
         private void btnKonuIliskiEkle_Click(object sender, EventArgs e)
         {
