@@ -19,7 +19,7 @@ db=kitapcik.db
 [ "${1:-}" = test ] && db=$(mktemp -u /tmp/kitapcik-test.XXXXXX.db)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$PORT" "$db" sql/Kitapcik2025.sql "${@:2}" &
 stub=$!
-trap 'kill $stub 2>/dev/null; wait $stub 2>/dev/null; [ "$db" = kitapcik.db ] || rm -f "$db"' EXIT
+trap 'kill $stub 2>/dev/null; wait $stub 2>/dev/null || true; [ "$db" = kitapcik.db ] || rm -f "$db"' EXIT
 for _ in $(seq 100); do (echo >"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break; sleep 0.2; done
 
 case "${1:-}" in
