@@ -67,7 +67,12 @@ namespace SqlServerYerine
                         {
                             if (tur == 0x12) OnGiris(w);
                             else if (tur == 0x10) Giris(w);
-                            else if (tur == 0x01) Calistir(db, Encoding.Unicode.GetString(mesaj, BitConverter.ToInt32(mesaj, 0), mesaj.Length - BitConverter.ToInt32(mesaj, 0)), new List<KeyValuePair<string, object>>(), w, 0xFD);
+                            else if (tur == 0x01)
+                            {
+                                // SQL batch: ALL_HEADERS (uint32 total length first), then the statement in UTF-16LE
+                                int basliklar = BitConverter.ToInt32(mesaj, 0);
+                                Calistir(db, Encoding.Unicode.GetString(mesaj, basliklar, mesaj.Length - basliklar), new List<KeyValuePair<string, object>>(), w, 0xFD);
+                            }
                             else if (tur == 0x03) Rpc(db, mesaj, w);
                             else throw new NotSupportedException("TDS message type 0x" + tur.ToString("X2"));
                         }
