@@ -15,8 +15,8 @@ namespace Kitapcik2025
         /// <summary>
         /// One connection object is shared by every method. The write methods Open it and Close it
         /// themselves, so a second call while it is open throws InvalidOperationException. If
-        /// ExecuteNonQuery throws, Close is skipped and the connection stays open, so the next
-        /// write method fails on Open.
+        /// ExecuteNonQuery throws, the finally block still closes it, so the next write method
+        /// can Open it again.
         /// </summary>
         public static SqlConnection Connection = new SqlConnection(baglanti);
         /// <summary>
@@ -51,15 +51,21 @@ namespace Kitapcik2025
         public static void query(string sorgu, Dictionary<string, string> parametreler)
         {
             Connection.Open();
-            SqlCommand komut = new SqlCommand(sorgu, Connection);
-            foreach (KeyValuePair<string, string> parametre in parametreler)
+            try
             {
-                komut.Parameters.AddWithValue(parametre.Key, parametre.Value);
+                SqlCommand komut = new SqlCommand(sorgu, Connection);
+                foreach (KeyValuePair<string, string> parametre in parametreler)
+                {
+                    komut.Parameters.AddWithValue(parametre.Key, parametre.Value);
+                }
+                // The affected row count is not returned. A delete or update whose Id matches nothing
+                // completes silently.
+                komut.ExecuteNonQuery();
             }
-            // The affected row count is not returned. A delete or update whose Id matches nothing
-            // completes silently.
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            finally
+            {
+                Connection.Close();
+            }
         }
 
         #region SQL CALISMA
@@ -102,78 +108,120 @@ namespace Kitapcik2025
         public static void birimEkle(string Ad)
         {
             Connection.Open();
-            SqlCommand komut = new SqlCommand("insert into Birimler (KullaniciId, Ad) values (@KullaniciId, @Ad)", Connection);
-            komut.Parameters.AddWithValue("KullaniciId", KullaniciId);
-            komut.Parameters.AddWithValue("Ad", Ad);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                SqlCommand komut = new SqlCommand("insert into Birimler (KullaniciId, Ad) values (@KullaniciId, @Ad)", Connection);
+                komut.Parameters.AddWithValue("KullaniciId", KullaniciId);
+                komut.Parameters.AddWithValue("Ad", Ad);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
         }//end of birimEkle
 
         public static void dersEkle(string BirimId, string Ad)
         {
             Connection.Open();
-            SqlCommand komut = new SqlCommand("insert into Dersler (BirimId, Ad) values (@BirimId, @Ad)", Connection);
-            komut.Parameters.AddWithValue("BirimId", BirimId);
-            komut.Parameters.AddWithValue("Ad", Ad);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                SqlCommand komut = new SqlCommand("insert into Dersler (BirimId, Ad) values (@BirimId, @Ad)", Connection);
+                komut.Parameters.AddWithValue("BirimId", BirimId);
+                komut.Parameters.AddWithValue("Ad", Ad);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
 
         }// end of dersEkle
 
         public static void ogrenmeCiktisiEkle(string DersId, string SiraNo, string Ad)
         {
             Connection.Open();
-            SqlCommand komut = new SqlCommand("insert into OgrenmeCiktilari (DersId, SiraNo, Ad) values (@DersId, @SiraNo, @Ad)", Connection);
-            komut.Parameters.AddWithValue("DersId", DersId);
-            // SiraNo is stored as given, with no check that it is unique within the course or in
-            // sequence.
-            komut.Parameters.AddWithValue("SiraNo", SiraNo);
-            komut.Parameters.AddWithValue("Ad", Ad);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                SqlCommand komut = new SqlCommand("insert into OgrenmeCiktilari (DersId, SiraNo, Ad) values (@DersId, @SiraNo, @Ad)", Connection);
+                komut.Parameters.AddWithValue("DersId", DersId);
+                // SiraNo is stored as given, with no check that it is unique within the course or in
+                // sequence.
+                komut.Parameters.AddWithValue("SiraNo", SiraNo);
+                komut.Parameters.AddWithValue("Ad", Ad);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
 
         }// end of ogrenmeciktisiEkle
         public static void birimSil(string Id)
         {
             Connection.Open();
-            // Matching KullaniciId as well means a unit belonging to another user is left
-            // untouched, even when its Id is known.
-            SqlCommand komut = new SqlCommand("delete from Birimler where KullaniciId=@KullaniciId and Id=@Id", Connection);
-            komut.Parameters.AddWithValue("KullaniciId", KullaniciId);
-            komut.Parameters.AddWithValue("Id", Id);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                // Matching KullaniciId as well means a unit belonging to another user is left
+                // untouched, even when its Id is known.
+                SqlCommand komut = new SqlCommand("delete from Birimler where KullaniciId=@KullaniciId and Id=@Id", Connection);
+                komut.Parameters.AddWithValue("KullaniciId", KullaniciId);
+                komut.Parameters.AddWithValue("Id", Id);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
         }// end of birimSil
 
         public static void dersSil(string Id)
         {
             Connection.Open();
-            // There is no user filter, so any course Id is deleted.
-            SqlCommand komut = new SqlCommand("delete from Dersler where Id=@Id", Connection);
-            komut.Parameters.AddWithValue("Id", Id);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                // There is no user filter, so any course Id is deleted.
+                SqlCommand komut = new SqlCommand("delete from Dersler where Id=@Id", Connection);
+                komut.Parameters.AddWithValue("Id", Id);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
 
         }
         public static void birimGuncelle(string Id, string Ad)
         {
             Connection.Open();
-            SqlCommand komut = new SqlCommand("update Birimler set Ad=@Ad where KullaniciId=@KullaniciId and Id=@Id", Connection);
-            komut.Parameters.AddWithValue("KullaniciId", KullaniciId);
-            komut.Parameters.AddWithValue("Id", Id);
-            komut.Parameters.AddWithValue("Ad", Ad);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                SqlCommand komut = new SqlCommand("update Birimler set Ad=@Ad where KullaniciId=@KullaniciId and Id=@Id", Connection);
+                komut.Parameters.AddWithValue("KullaniciId", KullaniciId);
+                komut.Parameters.AddWithValue("Id", Id);
+                komut.Parameters.AddWithValue("Ad", Ad);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
         }//end of birimGuncelle
         public static void dersGuncelle(string Id, string Ad)
         {
             Connection.Open();
-            // There is no user filter, so any course Id can be renamed.
-            SqlCommand komut = new SqlCommand("update Dersler set Ad=@Ad where Id=@Id", Connection);
-            komut.Parameters.AddWithValue("Id", Id);
-            komut.Parameters.AddWithValue("Ad", Ad);
-            komut.ExecuteNonQuery();
-            Connection.Close();
+            try
+            {
+                // There is no user filter, so any course Id can be renamed.
+                SqlCommand komut = new SqlCommand("update Dersler set Ad=@Ad where Id=@Id", Connection);
+                komut.Parameters.AddWithValue("Id", Id);
+                komut.Parameters.AddWithValue("Ad", Ad);
+                komut.ExecuteNonQuery();
+            }
+            finally
+            {
+                Connection.Close();
+            }
         }
         #endregion
     }

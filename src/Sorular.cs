@@ -67,6 +67,9 @@ namespace Kitapcik2025
             // SelectedValue must be non-null here; this handler may also run while cmbBirimler's
             // DataSource is being set in Birimlistele.
             cmbDersler.DataSource = Database.dersListele(cmbBirimler.SelectedValue.ToString());
+            // a unit with no course leaves the course box empty without raising its change, so the
+            // previous course's questions are cleared here
+            if (cmbDersler.SelectedValue == null) cmbDersler_SelectedIndexChanged(sender, e);
         }
 
         private void cmbDersler_SelectedIndexChanged(object sender, EventArgs e)
@@ -76,7 +79,7 @@ namespace Kitapcik2025
             // course change; without it each switch would add another pair.
             dgSorular.Columns.Clear();
             Dictionary<string, string> d = new Dictionary<string, string>();
-            d.Add("DersId", cmbDersler.SelectedValue.ToString());
+            d.Add("DersId", Convert.ToString(cmbDersler.SelectedValue));
             // Newest questions come first. The "Id" and "Metin" column names are read back by name
             // in dgSorular_CellClick, so renaming them in this select breaks row loading.
             dgSorular.DataSource = Database.listele(@"select Id, Metin, SecenekA, SecenekB, SecenekC, SecenekD, SecenekE, DogruCevap, Seviye
@@ -123,7 +126,7 @@ namespace Kitapcik2025
 
             Dictionary<string, string> s2 = new Dictionary<string, string>();
             s2.Add("SoruId", Id);
-            s2.Add("DersId", cmbDersler.SelectedValue.ToString());
+            s2.Add("DersId", Convert.ToString(cmbDersler.SelectedValue));
             lstIliskilendirilmemis.DisplayMember = "Ad";
             lstIliskilendirilmemis.ValueMember = "Id";
             lstIliskilendirilmemis.DataSource = Database.listele(@"select k.* from Konular k
@@ -147,7 +150,7 @@ namespace Kitapcik2025
 
             Dictionary<string, string> s2 = new Dictionary<string, string>();
             s2.Add("SoruId", Id);
-            s2.Add("DersId", cmbDersler.SelectedValue.ToString());
+            s2.Add("DersId", Convert.ToString(cmbDersler.SelectedValue));
             lstIliskilendirilmemisOgrenme.DisplayMember = "Ad";
             lstIliskilendirilmemisOgrenme.ValueMember = "Id";
             lstIliskilendirilmemisOgrenme.DataSource = Database.listele(@"select ok.* from OgrenmeCiktilari ok
@@ -234,9 +237,9 @@ where ok.DersId=@DersId and os.Id is null order by ok.Id", s2);
 
         private void btnEkle_Click(object sender, EventArgs e)
         {
-            // Index 0 of cmbSeviye is the prompt item, so "> 0" demands a real level. The single &
-            // evaluates every operand, with the same result here as &&.
-            if (txtSoruMetin.Text != "" & txtA.Text != "" & txtB.Text != "" & txtC.Text != "" & txtD.Text != "" & txtE.Text != "" & cmbSeviye.SelectedIndex > 0)
+            // Index 0 of cmbSeviye is the prompt item, so "> 0" demands a real level, and a course must
+            // be chosen. The single & evaluates every operand, with the same result here as &&.
+            if (txtSoruMetin.Text != "" & txtA.Text != "" & txtB.Text != "" & txtC.Text != "" & txtD.Text != "" & txtE.Text != "" & cmbSeviye.SelectedIndex > 0 & cmbDersler.SelectedValue != null)
             {
                 Dictionary<string, string> s1 = soruAlanlari();
                 s1.Add("DersId", cmbDersler.SelectedValue.ToString());
@@ -276,6 +279,8 @@ SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye w
 
         private void btnKonuIliskiEkle_Click(object sender, EventArgs e)
         {
+            // an empty list, or one with no selection, has nothing to link or unlink
+            if (lstIliskilendirilmemis.SelectedValue == null) return;
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             // Needs an item selected in the unlinked list; SelectedValue is the topic Id through
             // ValueMember.
@@ -287,6 +292,8 @@ SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye w
 
         private void btnKonuIliskiSil_Click(object sender, EventArgs e)
         {
+            // an empty list, or one with no selection, has nothing to link or unlink
+            if (lstIliskilendirilmis.SelectedValue == null) return;
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("KonuId", lstIliskilendirilmis.SelectedValue.ToString());
             s1.Add("SoruId", Id);
@@ -298,7 +305,7 @@ SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye w
         {
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("SoruId", Id);
-            s1.Add("DersId", cmbDersler.SelectedValue.ToString());
+            s1.Add("DersId", Convert.ToString(cmbDersler.SelectedValue));
             // Links every course topic not yet linked to this question. The same anti-join as the
             // list query stops duplicate link rows, so pressing it twice adds nothing more.
             Database.query(@"insert into KonuSoruIliski (KonuId, SoruId)
@@ -319,6 +326,8 @@ SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye w
 
         private void btnOgrenmeIliskiEkle_Click(object sender, EventArgs e)
         {
+            // an empty list, or one with no selection, has nothing to link or unlink
+            if (lstIliskilendirilmemisOgrenme.SelectedValue == null) return;
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("OgrenmeCiktisiId", lstIliskilendirilmemisOgrenme.SelectedValue.ToString());
             s1.Add("SoruId", Id);
@@ -328,6 +337,8 @@ SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye w
 
         private void btnOgrenmeIliskiSil_Click(object sender, EventArgs e)
         {
+            // an empty list, or one with no selection, has nothing to link or unlink
+            if (lstIliskilendirilmisOgrenme.SelectedValue == null) return;
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("OgrenmeCiktisiId", lstIliskilendirilmisOgrenme.SelectedValue.ToString());
             s1.Add("SoruId", Id);
@@ -339,7 +350,7 @@ SecenekD=@SecenekD, SecenekE=@SecenekE, DogruCevap=@DogruCevap, Seviye=@Seviye w
         {
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("SoruId", Id);
-            s1.Add("DersId", cmbDersler.SelectedValue.ToString());
+            s1.Add("DersId", Convert.ToString(cmbDersler.SelectedValue));
             // Same anti-join as btnKonuIliskiTumuEkle, so outcomes already linked are not inserted
             // twice.
             Database.query(@"insert into OgrenmeCiktisiSoruIliski (OgrenmeCiktisiId, SoruId)

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
 
@@ -27,6 +28,9 @@ namespace Kitapcik2025.Tests
             Database.birimSil(baskaId);
             Assert.Equal("Başka " + veri.Ad, Veri.Deger("select Ad from Birimler where Id=@Id", "Id", baskaId));
 
+            // a statement that fails leaves the shared connection closed, so the next write still runs
+            Assert.Throws<SqlException>(() => Database.query("insert into Birimler (Id, KullaniciId, Ad) values (@Id, @KullaniciId, @Ad)",
+                Veri.Parametreler("Id", baskaId, "KullaniciId", "7", "Ad", "Aynı Id")));
             Database.birimGuncelle(veri.BirimId, "Yeni " + veri.Ad);
             Assert.Contains("Yeni " + veri.Ad, Adlar(Database.birimListele()));
             Database.birimSil(veri.BirimId);

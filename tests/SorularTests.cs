@@ -42,6 +42,21 @@ namespace Kitapcik2025.Tests
                 Assert.Equal(Veri.Idler("select Id from Dersler where BirimId=@BirimId", "BirimId", ikinci.BirimId), Pencere.Idler(dersler));
                 Pencere.Sec(p.Al<ComboBox>("cmbBirimler"), birinci.BirimId);
                 Assert.Equal(new[] { birinci.DersId }, Pencere.Idler(dersler));
+
+                // a unit with no course: the previous course's questions go, and no button fails on the empty course box
+                Database.birimEkle("Derssiz " + birinci.Ad);
+                p.Form.Birimlistele();
+                Pencere.Sec(p.Al<ComboBox>("cmbBirimler"), Veri.Deger("select Id from Birimler where Ad=@Ad", "Ad", "Derssiz " + birinci.Ad));
+                Assert.Empty(Pencere.Idler(dersler));
+                Assert.Empty(p.SatirIdleri());
+                foreach (string kutu in new[] { "txtSoruMetin", "txtA", "txtB", "txtC", "txtD", "txtE" }) p.Al<TextBox>(kutu).Text = "x";
+                p.Al<ComboBox>("cmbSeviye").SelectedIndex = 1;
+                Assert.Equal(1, p.Bas("btnEkle"));
+                p.Al<TabControl>("tabControl").SelectedIndex = 1;
+                p.Bas("btnKonuIliskiTumuEkle");
+                p.Al<TabControl>("tabControl").SelectedIndex = 2;
+                p.Bas("btnOgrenmeIliskiTumuSil");
+                Assert.Empty(Veri.Idler("select Id from Sorular where Metin=@Metin", "Metin", "x"));
             }
         }
 
@@ -108,8 +123,8 @@ namespace Kitapcik2025.Tests
             }
         }
 
-        // the four buttons of one link tab: > and < move the selected item, >> links every unlinked one
-        // (twice: no duplicate), << unlinks all
+        // the four buttons of one link tab: > and < move the selected item (and do nothing on an empty
+        // list), >> links every unlinked one (twice: no duplicate), << unlinks all
         static void Baglantilar(string sutun, string ekle, string sil, string tumuEkle, string tumuSil, string bagli, string bagsiz, string iliskiler, Func<Veri, string[]> idler)
         {
             Veri veri = new Veri();
@@ -130,11 +145,13 @@ namespace Kitapcik2025.Tests
 
                 p.Bas(tumuEkle);
                 p.Bas(tumuEkle);
+                p.Bas(ekle); // nothing left to link: the empty list has no selected value
                 Assert.Equal(idler(veri), Pencere.Idler(bagliListe));
                 Assert.Equal(2, Veri.Idler(iliskiler, "SoruId", soru).Length);
                 Assert.Empty(Pencere.Idler(bagsizListe));
 
                 p.Bas(tumuSil);
+                p.Bas(sil);
                 Assert.Empty(Veri.Idler(iliskiler, "SoruId", soru));
                 Assert.Equal(idler(veri), Pencere.Idler(bagsizListe));
             }
