@@ -264,7 +264,7 @@ values (@DersId, @Metin, @SecenekA, @SecenekB, @SecenekC, @SecenekD, @SecenekE, 
 
         private void btnGuncelle_Click(object sender, EventArgs e)
         {
-            // the same check and message as btnEkle_Click
+            // the same field check and message as btnEkle_Click; the question keeps its course
             if (txtSoruMetin.Text != "" & txtA.Text != "" & txtB.Text != "" & txtC.Text != "" & txtD.Text != "" & txtE.Text != "" & cmbSeviye.SelectedIndex > 0)
             {
                 Dictionary<string, string> s1 = soruAlanlari();
