@@ -156,7 +156,7 @@ namespace Kitapcik2025
                 Connection.Close();
             }
 
-        }// end of ogrenmeciktisiEkle
+        }// end of ogrenmeCiktisiEkle
         public static void birimSil(string Id)
         {
             Connection.Open();

@@ -29,8 +29,7 @@ namespace Kitapcik2025
             txtA.Clear();
             txtB.Clear();
             txtC.Clear();
-            // Assigning "" clears txtD the same way Clear() does for the other boxes.
-            txtD.Text = "";
+            txtD.Clear();
             txtE.Clear();
 
             rbA.Checked = true;
