@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Kitapcik2025.Tests
 {
-    // job 10: the Database calls against the SQL Server stand-in
+    // the Database calls against the SQL Server stand-in
     public class DatabaseTests
     {
         static string[] Adlar(DataTable tablo)

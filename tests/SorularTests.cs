@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Kitapcik2025.Tests
 {
-    // jobs 1 to 9 through the Sorular window as the program shows it
+    // the Sorular window as the program shows it
     public class SorularTests
     {
         static string[] SoruAlanlari(string id)

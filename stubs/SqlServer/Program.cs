@@ -1,5 +1,5 @@
 // A stand-in for SQL Server, not SQL Server itself: a small TCP server on 127.0.0.1 that answers the
-// part of TDS 7.4 that Mono's System.Data.SqlClient uses (shared/tds-notes.md) and hands each
+// part of TDS 7.4 that Mono's System.Data.SqlClient uses and hands each
 // statement, with its parameters, to SQLite through Microsoft.Data.Sqlite.
 // dotnet run --project stubs/SqlServer -- PORT DBFILE [SQLFILE ...]
 // When DBFILE is new, the SQLFILEs (the schema, then any rows) are run on it first.
